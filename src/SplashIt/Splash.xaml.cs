@@ -38,9 +38,9 @@ namespace TORNEVAN.Splashscreen {
             // Creates the Image Brush
             ImageBrush ib = new ImageBrush();
             // sets the Splash image as the brushes Source
-            ib.ImageSource = Helper.Helper.byteToBitmapImage(image) as ImageSource;
+            ib.ImageSource = Helper.Helper.byteToBitmapImage(image);
             // Sets the Background Brush to the ImageBrush with the Splash image as his Source            
-            this.Background = ib as Brush;
+            this.Background = ib;
 
             // Creates a display Time for the Splashscreen
             timer = new System.Timers.Timer(2000);
