@@ -34,7 +34,7 @@ namespace TORNEVAN.Splashscreen {
             WindowStartupLocation = WindowStartupLocation.CenterScreen;
         }
 
-        private void frmSplash_Loaded_1(object sender, RoutedEventArgs e) {
+        private void Splash1_Loaded(object sender, RoutedEventArgs e) {
             // Creates the Image Brush
             ImageBrush ib = new ImageBrush();
             // sets the Splash image as the brushes Source
